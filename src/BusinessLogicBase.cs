@@ -27,9 +27,8 @@ namespace BL
 			NameValueCollection additionalInfo = new NameValueCollection();
 
 			additionalInfo.Add("Login", strLogin);
-			// Both parts read UtcNow separately, so across a second boundary date and time may
-			// come from different instants.
-			additionalInfo.Add("GMT", DateTime.UtcNow.ToLongDateString() + " " + DateTime.UtcNow.ToLongTimeString());
+			DateTime dtAhora = DateTime.UtcNow;
+			additionalInfo.Add("GMT", dtAhora.ToLongDateString() + " " + dtAhora.ToLongTimeString());
 
 			ExceptionManager.Publish(ex, additionalInfo);
 			// Always throws after logging, so callers treat Publish as never returning.

@@ -1,0 +1,18 @@
+using DA;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BL.Tests
+{
+	/// <summary>
+	/// Each test starts on empty tables of the database that db/schema.sql created.
+	/// </summary>
+	public class Prueba : DataAccessBase
+	{
+		public Prueba()
+		{
+			Ejecutar("DO $$ BEGIN EXECUTE (SELECT 'TRUNCATE ' || string_agg(tablename, ', ') || ' RESTART IDENTITY CASCADE' FROM pg_tables WHERE schemaname = 'public'); END $$");
+		}
+	}
+}
