@@ -88,22 +88,32 @@ namespace BL.Tests
 			Assert.Equal("2|1|Pase 2|||||||||||", Fila(BLRDC.ObtenerUno(2)));
 		}
 
-		[Fact]
-		public void ListasContenidoYReporte()
+		private static void NuevoContenido()
 		{
 			BLRDC.IngresoRDC(new BERDC { Cod_Rdc = 1, Est_Rdc = 5 }, Detalle(1, 5, "Ventas"));
 			NuevoRDC(2, 6);
 			BLContenidoRDC.Nuevo(new BEContenidoRDC { Cod_Rdc = 1, Nro_Con = 1, Des_Con = "Alcance" });
 			BLContenidoRDC.Nuevo(new BEContenidoRDC { Cod_Rdc = 1, Nro_Con = 2, Des_Con = "Riesgos" });
 			BLContenidoRDC.Nuevo(new BEContenidoRDC { Cod_Rdc = 2, Nro_Con = 1, Des_Con = "Alcance" });
-			BLRDC.ActualizarEvaluacionRDC(1, 1, "Conforme QA");
+		}
 
-			Assert.Equal(new object[] { "Alcance", "Riesgos" }, Columna(BLContenidoRDC.ObtenerContenidoRDCPorCodRDC(1), "Des_Con"));
-			Assert.Equal(new object[] { "Alcance", "Riesgos" }, Columna(BLRDC.ObtenerContenidoRDCPorCodRDC(1), "Des_Con"));
+		[Fact]
+		public void ListasQAYUsuario()
+		{
+			NuevoContenido();
+			BLRDC.ActualizarEvaluacionRDC(1, 1, "Conforme QA");
 			Assert.Equal(new object[] { 1 }, Columna(BLRDC.ObtenerTodosRDCQA(5), "Cod_Rdc"));
 			Assert.Equal(new object[] { "Conforme QA" }, Columna(BLRDC.ObtenerTodosPruebaQA(5), "EvaluacionQA"));
 			Assert.Equal(new object[] { 1, 1 }, Columna(BLRDC.ObtenerTodosContenidoRDCQA(5), "Cod_Rdc"));
 			Assert.Equal(new object[] { 2 }, Columna(BLRDC.ObtenerTodosPruebaUsuario(6), "Cod_Rdc"));
+		}
+
+		[Fact]
+		public void ContenidoYReporte()
+		{
+			NuevoContenido();
+			Assert.Equal(new object[] { "Alcance", "Riesgos" }, Columna(BLContenidoRDC.ObtenerContenidoRDCPorCodRDC(1), "Des_Con"));
+			Assert.Equal(new object[] { "Alcance", "Riesgos" }, Columna(BLRDC.ObtenerContenidoRDCPorCodRDC(1), "Des_Con"));
 
 			DataSet ds = BLRDC.RDCReporte(1);
 			Assert.Equal(new[] { 1, 2, 1 }, ds.Tables.Cast<DataTable>().Select(dt => dt.Rows.Count));

@@ -70,7 +70,7 @@ namespace BL.Tests
 		}
 
 		[Fact]
-		public void CapacityYGantt()
+		public void Capacity()
 		{
 			NuevaSolicitud(1, 10, 1);
 			NuevaSolicitud(2, 10, 1);
@@ -80,7 +80,13 @@ namespace BL.Tests
 			Assert.Equal(new object[] { 1, 2 }, Columna(BLCapacity.ObtenerTodos(10), "Cod_Cap"));
 			Assert.Equal(new object[] { 1, 3 }, Columna(BLCapacity.ObtenerCapacityXSolicitudID(1), "Cod_Cap"));
 			Assert.Equal("3|1|20|6", Fila(BLCapacity.ObtenerUno(3)));
+		}
 
+		[Fact]
+		public void Gantt()
+		{
+			NuevaSolicitud(1, 10, 1);
+			NuevaSolicitud(2, 10, 1);
 			BLGantt.Nuevo(new BEGantt { Cod_Gantt = 1, Cod_Sol = 1, Fec_Ini = new DateTime(2026, 3, 1), Fec_Fin = new DateTime(2026, 3, 9) });
 			BLGantt.Nuevo(new BEGantt { Cod_Gantt = 2, Cod_Sol = 2, Fec_Ini = new DateTime(2026, 2, 1), Fec_Fin = new DateTime(2026, 2, 5) });
 			Assert.Equal(new object[] { 2, 1 }, Columna(BLGantt.ObtenerTodos(), "Cod_Gantt"));

@@ -11,8 +11,6 @@ namespace Quatatec.ExceptionManagement
 	/// </summary>
 	public class ExceptionManager
 	{
-		private static readonly object oBloqueo = new object();
-
 		public static void Publish(Exception ex, NameValueCollection additionalInfo)
 		{
 			StringBuilder sb = new StringBuilder();
@@ -25,10 +23,7 @@ namespace Quatatec.ExceptionManagement
 
 			sb.AppendLine(new string('-', 40));
 
-			lock (oBloqueo)
-			{
-				File.AppendAllText(Environment.GetEnvironmentVariable("BL_LOG") ?? Path.Combine(Path.GetTempPath(), "BL.log"), sb.ToString());
-			}
+			File.AppendAllText(Environment.GetEnvironmentVariable("BL_LOG") ?? Path.Combine(Path.GetTempPath(), "BL.log"), sb.ToString());
 		}
 	}
 }
