@@ -43,15 +43,15 @@ namespace BL
 
 
 		/// <summary>
-		/// Despite the str prefix, strCriterio is an int and is passed with Est_Sol unchanged.
+		/// intCriterio is passed with Est_Sol unchanged.
 		/// </summary>
-		public static DataTable ObtenerTodos(int strCriterio, int Est_Sol)
+		public static DataTable ObtenerTodos(int intCriterio, int Est_Sol)
 		{
 			DataTable dt = null;
 			
 			try
 			{				
-				dt = DASolicitud.ObtenerTodos(strCriterio, Est_Sol);
+				dt = DASolicitud.ObtenerTodos(intCriterio, Est_Sol);
 			}
 			catch (Exception ex)
 			{
@@ -104,13 +104,13 @@ namespace BL
 			}
 		}
 		
-		public static DataTable ObtenerPresentarSolicitud(int strCriterio)
+		public static DataTable ObtenerPresentarSolicitud(int intCriterio)
 		{
 			DataTable dt = null;
 			
 			try
 			{				
-				dt = DASolicitud.ObtenerPresentarSolicitud(strCriterio);
+				dt = DASolicitud.ObtenerPresentarSolicitud(intCriterio);
 			}
 			catch (Exception ex)
 			{
