@@ -22,11 +22,11 @@ namespace BL
 			}
 		}
 		
-		public static void EliminarUsuario(int uidUsuarioId ) 
+		public static void EliminarUsuario(int intUsuarioId) 
 		{
 			try
 			{
-				UsuarioDA.EliminarUsuario(uidUsuarioId);
+				UsuarioDA.EliminarUsuario(intUsuarioId);
 			}
 			catch (Exception ex)
 			{
@@ -138,12 +138,12 @@ namespace BL
 		/// Returns null when no row matches; unlike ValidarUsuario, dt is not null-checked, so a
 		/// null table throws and is rethrown.
 		/// </summary>
-		public static Usuario ObtenerDetalleUsuario(int uidUsuarioId) 
+		public static Usuario ObtenerDetalleUsuario(int intUsuarioId) 
         {
             Usuario oUsuario = null;
 			try 
 			{				
-				DataTable dt = UsuarioDA.ObtenerDetalleUsuario(uidUsuarioId);
+				DataTable dt = UsuarioDA.ObtenerDetalleUsuario(intUsuarioId);
 
 				if (dt.Rows.Count > 0)
 				{

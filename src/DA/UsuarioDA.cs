@@ -15,9 +15,9 @@ namespace DA
 				oUsuario.Login, oUsuario.Password, oUsuario.Nombres, oUsuario.Email, oUsuario.PerfilId, oUsuario.Estado);
 		}
 
-		public static void EliminarUsuario(int uidUsuarioId)
+		public static void EliminarUsuario(int intUsuarioId)
 		{
-			Ejecutar("DELETE FROM Usuario WHERE UsuarioId = @p0", uidUsuarioId);
+			Ejecutar("DELETE FROM Usuario WHERE UsuarioId = @p0", intUsuarioId);
 		}
 
 		public static DataTable ObtenerUsuarios(string strNombres)
@@ -45,9 +45,9 @@ namespace DA
 			return ObtenerTabla("SELECT * FROM Usuario WHERE Login = @p0", strLogin);
 		}
 
-		public static DataTable ObtenerDetalleUsuario(int uidUsuarioId)
+		public static DataTable ObtenerDetalleUsuario(int intUsuarioId)
 		{
-			return ObtenerTabla(Consulta + "WHERE u.UsuarioId = @p0", uidUsuarioId);
+			return ObtenerTabla(Consulta + "WHERE u.UsuarioId = @p0", intUsuarioId);
 		}
 	}
 }
