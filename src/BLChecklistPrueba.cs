@@ -19,17 +19,17 @@ namespace BL
 		/// </summary>
 		public static int Nuevo(BEChecklistPrueba oBE)
 		{
-			int intCodPlan = 0;
+			int intNroCheck = 0;
 			try
 			{
-				intCodPlan = DAChecklistPrueba.Insert(oBE);
+				intNroCheck = DAChecklistPrueba.Insert(oBE);
 			}
 			catch (Exception ex)
 			{
 				BusinessLogicBase.Publish(ex);
 			}
 
-			return intCodPlan;
+			return intNroCheck;
 		}		
 
 		public static DataTable ObtenerTodos(int intCriterio)
